@@ -526,6 +526,7 @@ namespace JamesLook
             // listBoxMails
             // 
             this.listBoxMails.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.listBoxMails.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
             this.listBoxMails.ForeColor = System.Drawing.SystemColors.WindowText;
             this.listBoxMails.FormattingEnabled = true;
             resources.ApplyResources(this.listBoxMails, "listBoxMails");

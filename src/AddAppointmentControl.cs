@@ -28,6 +28,29 @@ namespace JamesLook
         private BackgroundWorker jamesSyncWorker;
         private IEnumerable<Timezone> listTz;
 
+        /// <summary>
+        /// The pane for one appointment: it follows the item's changes and loads the service's
+        /// lists in the background; a saved appointment is loaded once those lists are there.
+        /// </summary>
+        public AddAppointmentControl(AppointmentItem appointmentItem)
+        {
+            InitializeComponent();
+            this.appointmentItem = appointmentItem;
+            contacts = new Dictionary<String, Contact>();
+            appointmentItem.PropertyChange += AppOnPropertyChange;
+            AppOnPropertyChange("");
+            jamesSyncWorker = new BackgroundWorker();
+            jamesSyncWorker.DoWork += loadJamesData;
+            jamesSyncWorker.RunWorkerCompleted += workerCompleted;
+            ItemProperty outId = appointmentItem.ItemProperties["JamesAppointmentId"];
+            if (outId != null)
+            {
+                appId = (int)outId.Value;
+                jamesSyncWorker.RunWorkerCompleted += (sender, e) => loadAppointment(appId);
+            }
+            jamesSyncWorker.RunWorkerAsync();
+        }
+
         private void workerCompleted(Object sender, RunWorkerCompletedEventArgs e)
         {
             jamesOptionsSync();
@@ -386,6 +409,7 @@ namespace JamesLook
                 String content = postResult.data;
                 var json = JObject.Parse(content);
                 int resId = int.Parse(json.GetValue("ap_id").ToString());
+                appId = resId;
                 // Storing the new id on the calendar item is what makes the next save take the PUT
                 // branch instead of creating a second appointment.
                 appointmentItem.ItemProperties.Add("JamesAppointmentId", OlUserPropertyType.olInteger,Type.Missing, Type.Missing).Value = resId ;

@@ -50,24 +50,25 @@ namespace JamesLook.controler
             String statusCode = "";
             String response = "";
 
+            String sid = "";
             if (model.Login.SID != null)
             {
                 // The session id is always appended with a leading '&'. For example, an empty
                 // query becomes "?&SID=abc".
-                queryString += "&SID=" + model.Login.SID;
+                sid = "&SID=" + model.Login.SID;
             }
 
             // For example, res "user" gives "<jamesurl>/user/?&SID=abc".
-            string url = (JAMES_URL.Replace("$res$", res) + queryString);
+            string url = (JAMES_URL.Replace("$res$", res) + queryString + sid);
             HttpWebRequest request = (HttpWebRequest)WebRequest.Create(url);
             request.Method = method;
             request.ContentType = "application/json";
-            request.ContentLength = body.Length;
+            request.ContentLength = Encoding.UTF8.GetByteCount(body);
 
             // Only methods other than GET and DELETE write the body.
             if (!method.Equals("GET") && !method.Equals("DELETE"))
             {
-                StreamWriter requestWriter = new StreamWriter(request.GetRequestStream(), System.Text.Encoding.ASCII);
+                StreamWriter requestWriter = new StreamWriter(request.GetRequestStream(), new UTF8Encoding(false));
                 requestWriter.Write(body);
                 requestWriter.Close();
             }

@@ -14,7 +14,6 @@ namespace Microsoft.Office.Interop.Outlook
 
     public enum OlUserPropertyType
     {
-        olText = 1,
         olInteger = 20
     }
 
@@ -173,11 +172,6 @@ namespace Microsoft.Office.Interop.Outlook
     public class Recipients : IEnumerable
     {
         private readonly List<Recipient> list = new List<Recipient>();
-
-        public int Count
-        {
-            get { return list.Count; }
-        }
 
         public Recipient this[string name]
         {

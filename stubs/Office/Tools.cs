@@ -13,10 +13,7 @@ namespace Microsoft.VisualStudio.Tools.Applications.Runtime
     {
         public StartupObjectAttribute(int index)
         {
-            Index = index;
         }
-
-        public int Index { get; private set; }
     }
 }
 
@@ -42,12 +39,10 @@ namespace Microsoft.Office.Tools
         internal CustomTaskPane(UserControl control, string title, object window)
         {
             Control = control;
-            Title = title;
             Window = window;
         }
 
         public UserControl Control { get; private set; }
-        public string Title { get; private set; }
         public object Window { get; private set; }
 
         public event EventHandler VisibleChanged;

@@ -98,7 +98,15 @@ namespace JamesLook.Tests
 
         public T Get<T>(string field)
         {
-            return (T)typeof(AddAppointmentControl).GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Pane);
+            return Field<T>(Pane, field);
+        }
+
+        /// <summary>
+        /// A private field of a control or form, as the user sees it on the screen.
+        /// </summary>
+        public static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
         }
 
         public void Click(string button)
@@ -122,7 +130,7 @@ namespace JamesLook.Tests
         {
             foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
             {
-                Messages.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box));
+                Messages.Add(Field<string>(box, "msgbox_text"));
                 box.DialogResult = DialogResult.Yes;
             }
         }

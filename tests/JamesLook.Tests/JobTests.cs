@@ -206,12 +206,12 @@ namespace JamesLook.Tests
             {
                 OptionControl page = new OptionControl();
                 Assert.Equal(RightToLeft.Yes, page.RightToLeft);
-                TextBox mail = Field<TextBox>(page, "editMail");
+                TextBox mail = Window.Field<TextBox>(page, "editMail");
                 Assert.Equal("empfang@example.com", mail.Text);
-                Field<CheckBox>(page, "checkAdAuth").Checked = true;
+                Window.Field<CheckBox>(page, "checkAdAuth").Checked = true;
                 Assert.False(mail.Enabled);
-                Assert.False(Field<TextBox>(page, "editPassword").Enabled);
-                Field<CheckBox>(page, "rightToLeft").Checked = false;
+                Assert.False(Window.Field<TextBox>(page, "editPassword").Enabled);
+                Window.Field<CheckBox>(page, "rightToLeft").Checked = false;
                 ((PropertyPage)page).Apply();
                 Assert.True(Settings.Default.ad_auth);
                 Assert.False(Settings.Default.rightToLeft);
@@ -234,11 +234,6 @@ namespace JamesLook.Tests
             service.StartServer();
             Assert.Equal("200", RestClient.get("room").statusCode);
             Assert.NotEqual(first, Login.SID);
-        }
-
-        internal static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(owner);
         }
     }
 }

@@ -22,9 +22,9 @@ namespace Outlook
             Size = new Size(520, 400);
             FlowLayoutPanel buttons = new FlowLayoutPanel { Dock = DockStyle.Top, AutoSize = true };
             buttons.Controls.Add(Button("Neuer Termin", () => Open(new AppointmentItem())));
-            buttons.Controls.Add(Button("Öffnen", () => { if (list.SelectedIndex >= 0) Open(calendar[list.SelectedIndex]); }));
+            buttons.Controls.Add(Button("Öffnen", OpenSelected));
             buttons.Controls.Add(Button("Optionen", () => new OptionsDialog(outlook).ShowDialog(this)));
-            list.DoubleClick += (sender, e) => { if (list.SelectedIndex >= 0) Open(calendar[list.SelectedIndex]); };
+            list.DoubleClick += (sender, e) => OpenSelected();
             Controls.Add(list);
             Controls.Add(buttons);
         }
@@ -34,6 +34,14 @@ namespace Outlook
             Button button = new Button { Text = text, AutoSize = true };
             button.Click += (sender, e) => click();
             return button;
+        }
+
+        private void OpenSelected()
+        {
+            if (list.SelectedIndex >= 0)
+            {
+                Open(calendar[list.SelectedIndex]);
+            }
         }
 
         /// <summary>

@@ -40,7 +40,9 @@ namespace JamesLook
             appointmentItem.PropertyChange += AppOnPropertyChange;
             AppOnPropertyChange("");
             jamesSyncWorker = new BackgroundWorker();
+            jamesSyncWorker.WorkerReportsProgress = true;
             jamesSyncWorker.DoWork += loadJamesData;
+            jamesSyncWorker.ProgressChanged += (sender, e) => ((Action)e.UserState)();
             jamesSyncWorker.RunWorkerCompleted += workerCompleted;
             ItemProperty outId = appointmentItem.ItemProperties["JamesAppointmentId"];
             if (outId != null)
@@ -53,6 +55,11 @@ namespace JamesLook
 
         private void workerCompleted(Object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                MessageBox.Show("James Service nicht erreichbar - " + e.Error.Message);
+                return;
+            }
             jamesOptionsSync();
         }
 
@@ -73,23 +80,32 @@ namespace JamesLook
         }
 
         /// <summary>
-        /// Runs on the BackgroundWorker thread and assigns DataSource on controls from there;
-        /// jamesOptionsSync runs afterwards in workerCompleted, so the visibility checks see the
-        /// loaded lists.
+        /// Runs on the BackgroundWorker thread and loads the lists there; each DataSource is assigned
+        /// on the pane's thread (setDataSource). jamesOptionsSync runs afterwards in workerCompleted,
+        /// so the visibility checks see the loaded lists.
         /// </summary>
         private void loadJamesData(Object sender, DoWorkEventArgs e)
         {
             listTz = new Timezone().getAll();
-            comboBoxTimeZone.DataSource = listTz;
-            comboBoxSide.DataSource = new Site().getAll();
-            comboBoxRooms.DataSource = new Room().getAll();
-            checkedListBoxRes.DataSource = new Ressource().getAll();
-            checkedListBoxAttachment.DataSource = new Document().getAll();
-            checkedListBoxGuide.DataSource = new Guidence().getAll();
-            comboBoxChecklist.DataSource = new Checklist().getAll();
-            comboBoxChecklistLeave.DataSource = new Checklist().getAll();
-            checkedListBoxGuipContact.DataSource = new Guidence().getAll();
-            comboBoxVisitorCategory.DataSource = new VisitorCategory().getAll();            
+            setDataSource(comboBoxTimeZone, listTz);
+            setDataSource(comboBoxSide, new Site().getAll());
+            setDataSource(comboBoxRooms, new Room().getAll());
+            setDataSource(checkedListBoxRes, new Ressource().getAll());
+            setDataSource(checkedListBoxAttachment, new Document().getAll());
+            setDataSource(checkedListBoxGuide, new Guidence().getAll());
+            setDataSource(comboBoxChecklist, new Checklist().getAll());
+            setDataSource(comboBoxChecklistLeave, new Checklist().getAll());
+            setDataSource(checkedListBoxGuipContact, new Guidence().getAll());
+            setDataSource(comboBoxVisitorCategory, new VisitorCategory().getAll());            
+        }
+
+        /// <summary>
+        /// Hands a list that the worker loaded to the thread that started the worker, which sets it
+        /// as the control's DataSource before workerCompleted runs.
+        /// </summary>
+        private void setDataSource(ListControl control, Object list)
+        {
+            jamesSyncWorker.ReportProgress(0, (Action)(() => control.DataSource = list));
         }
 
         private void jamesOptionsSync()
@@ -152,7 +168,7 @@ namespace JamesLook
             editBegin.Text = Convert.ToString(appointmentItem.Start);
             editEnd.Text = Convert.ToString(appointmentItem.End);
             checkAllDayEvent.Checked = appointmentItem.AllDayEvent;
-            foreach (Recipient recip in appointmentItem.Recipients)
+            foreach (Recipient recip in appointmentItem.Recipients.Cast<Recipient>().ToList())
             {
                 string contactMail = "";
                 // A recipient whose display name is already a plain address is used as is;
@@ -179,8 +195,8 @@ namespace JamesLook
                 if (value.jau_house_ban.Equals(1))
                 {
                     MessageBox.Show(Resources.info_houseban.Replace("@@", value.au_name));
-                    // Removal looks the recipient up by display name, so the index is taken from
-                    // the collection that is being iterated by the surrounding foreach.
+                    // Removal looks the recipient up by display name in the item's recipients; the
+                    // surrounding foreach runs over a copy, so the next recipient is not skipped.
                     appointmentItem.Recipients.Remove(appointmentItem.Recipients[recip.Name].Index);
                 }
                 else if (value != null && contactMail != null)
@@ -519,6 +535,15 @@ namespace JamesLook
             checkBoxCheckin.Checked = false;
             editDetail.Text = "";
             editDetailIntern.Text = "";
+            // A bound list may move to its first entry on the first -1, so -1 is set twice.
+            comboBoxVisitorCategory.SelectedIndex = -1;
+            comboBoxVisitorCategory.SelectedIndex = -1;
+            comboBoxReminder.SelectedIndex = -1;
+            comboBoxReminder.SelectedIndex = -1;
+            for (int i = 0; i < checkedListBoxGuipContact.Items.Count; i++)
+            {
+                checkedListBoxGuipContact.SetItemChecked(i, false);
+            }
         }
 
         private void contactListChanged(object sender, EventArgs e)
@@ -531,6 +556,9 @@ namespace JamesLook
                 // at this point is still the previous contact.
                 updateContact(selected, EventArgs.Empty);
             }
+            // No contact is selected while the form is reset, so the lists' change events, which
+            // call updateContact, write nothing.
+            selected = null;
             this.resetGUI();
             selected = (Contact)this.listBoxMails.SelectedItem;
             if (selected == null)
@@ -545,12 +573,13 @@ namespace JamesLook
             checkBoxCheckin.Checked = selected.au_notify_on_checkin;
             editDetail.Text = selected.au_desc;
             editDetailIntern.Text = selected.au_desc_intern;
+            selectItemsById(checkedListBoxGuipContact, selected.au_guip);
+            selectItemById(comboBoxVisitorCategory, selected.au_type);
             foreach(var e1 in comboBoxReminder.Items)
             {
-                // Reminders are matched by display text against au_send_reminder, while
-                // updateContact stores val; both agree for 1 to 10, but -1 is stored as "-1" and
-                // its display text never equals it.
-                if((e1 as Reminder).display.Equals(selected.au_send_reminder)){
+                // Reminders are matched by val against au_send_reminder, as updateContact stores
+                // val; -1, "keine Erinnerung", is stored as "-1".
+                if((e1 as Reminder).val.ToString().Equals(selected.au_send_reminder)){
                     comboBoxReminder.SelectedItem = e1;
                 }
             }
@@ -589,9 +618,14 @@ namespace JamesLook
         {
             if (System.Windows.Forms.MessageBox.Show(Properties.Resources.dialog_ap_cancel, Properties.Resources.dialog_appointment, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
             {
-                // The service delete result is not checked, so the Outlook item is deleted even if
-                // the service call failed.
-                RestClient.delete("appointment/" + appId);
+                // The Outlook item is deleted only when the service deleted the appointment or does
+                // not know it (404).
+                JamesResponse result = RestClient.delete("appointment/" + appId);
+                if (!result.statusCode.Equals("200") && !result.statusCode.Equals("404"))
+                {
+                    MessageBox.Show(Properties.Resources.error_services_failed + result.statusCode);
+                    return;
+                }
                 appointmentItem.Delete();
             }
         }
@@ -605,18 +639,21 @@ namespace JamesLook
             }
             e.DrawBackground();
             Font fonttype = null;
+            Brush brush = ((e.State & DrawItemState.Selected) == DrawItemState.Selected) ? new SolidBrush(listBoxMails.BackColor) : new SolidBrush(listBoxMails.ForeColor);
             // The first entry in the list is drawn with a host suffix; all others are drawn with
             // their plain text.
             if (e.Index.Equals(0))
             {                
                 fonttype = new Font(e.Font, FontStyle.Regular);
-                e.Graphics.DrawString(listBoxMails.Items[e.Index].ToString()+ "(" + Resources.host + ")", fonttype, ((e.State & DrawItemState.Selected) == DrawItemState.Selected) ? new SolidBrush(listBoxMails.BackColor) : new SolidBrush(listBoxMails.ForeColor), e.Bounds);
+                e.Graphics.DrawString(listBoxMails.Items[e.Index].ToString()+ "(" + Resources.host + ")", fonttype, brush, e.Bounds);
             } else
             {                
                 fonttype = new Font(e.Font, FontStyle.Regular);
-                e.Graphics.DrawString(listBoxMails.Items[e.Index].ToString(), fonttype, ((e.State & DrawItemState.Selected) == DrawItemState.Selected) ? new SolidBrush(listBoxMails.BackColor) : new SolidBrush(listBoxMails.ForeColor), e.Bounds);
+                e.Graphics.DrawString(listBoxMails.Items[e.Index].ToString(), fonttype, brush, e.Bounds);
 
             }
+            fonttype.Dispose();
+            brush.Dispose();
         }
     }
 }

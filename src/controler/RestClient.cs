@@ -65,16 +65,16 @@ namespace JamesLook.controler
             request.ContentType = "application/json";
             request.ContentLength = Encoding.UTF8.GetByteCount(body);
 
-            // Only methods other than GET and DELETE write the body.
-            if (!method.Equals("GET") && !method.Equals("DELETE"))
-            {
-                StreamWriter requestWriter = new StreamWriter(request.GetRequestStream(), new UTF8Encoding(false));
-                requestWriter.Write(body);
-                requestWriter.Close();
-            }
-
             try
             {
+                // Only methods other than GET and DELETE write the body.
+                if (!method.Equals("GET") && !method.Equals("DELETE"))
+                {
+                    StreamWriter requestWriter = new StreamWriter(request.GetRequestStream(), new UTF8Encoding(false));
+                    requestWriter.Write(body);
+                    requestWriter.Close();
+                }
+
                 WebResponse webResponse = request.GetResponse();
                 HttpWebResponse httpResponse = (HttpWebResponse)webResponse;
                 Stream webStream = webResponse.GetResponseStream();
@@ -94,16 +94,19 @@ namespace JamesLook.controler
             catch (WebException witException)
             {
                 HttpWebResponse httpResponse = witException.Response as HttpWebResponse;
-                statusCode = ((int)httpResponse.StatusCode).ToString();
+                // Without an answer, for example when the server is unreachable, the status is the
+                // exception's, such as "ConnectFailure".
+                statusCode = httpResponse == null ? witException.Status.ToString() : ((int)httpResponse.StatusCode).ToString();
+                witException.Response?.Close();
                 // Status 419 means the session expired. The client signs in again and repeats the
-                // same request. After three re-logins in a row without a success, it returns null.
+                // same request. After three re-logins in a row without a success, it returns the 419.
                 if (statusCode.Equals("419"))
                 {
                     model.Login.doLogin();
                     callCounter++;
                     if(callCounter > 2)
                     {
-                        return null;
+                        return new model.JamesResponse { statusCode = statusCode, data = response };
                     } else
                     {
                         return call(method, res, body, queryString);

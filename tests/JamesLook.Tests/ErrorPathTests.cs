@@ -46,6 +46,19 @@ namespace JamesLook.Tests
                 window.Click("btnSave");
                 Assert.Equal(new[] { Resources.error_login_service_failed + "404" }, window.Messages);
                 Assert.Equal(new[] { "Sent", "Saved" }, window.Events);
+
+                service.Server.Stop();
+                try
+                {
+                    window.Click("btnSave");
+                    Assert.Equal(Resources.error_login_service_failed + "ConnectFailure", window.Messages.Last());
+                    Assert.Equal("ConnectFailure", RestClient.get("room").statusCode);
+                    Assert.Equal(2, window.Events.Count);
+                }
+                finally
+                {
+                    service.StartServer();
+                }
             }
         }
 
@@ -71,7 +84,7 @@ namespace JamesLook.Tests
             try
             {
                 Console.SetOut(log);
-                Assert.Null(RestClient.get("room"));
+                Assert.Equal("419", RestClient.get("room").statusCode);
             }
             finally
             {

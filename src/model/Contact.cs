@@ -32,7 +32,7 @@ namespace JamesLook.model
         public static Contact jamesSync(String mail)
         {
             JamesResponse result = RestClient.get("contact", "au_email=" + Uri.EscapeDataString(mail));
-            if (result == null || !result.statusCode.Equals("200"))
+            if (!result.statusCode.Equals("200"))
             {
                 return new Contact { au_email = mail };
             }

@@ -19,7 +19,7 @@ namespace JamesLook.model
         public List<T> getAll()
         {
             JamesResponse result = RestClient.get(GetResName());
-            if (result == null || !result.statusCode.Equals("200"))
+            if (!result.statusCode.Equals("200"))
             {
                 return new List<T>();
             }

@@ -29,7 +29,7 @@ namespace JamesLook.model
                 body = "{name:'" + Settings.Default.james_email + "',pass:'" + Settings.Default.james_password + "'}";
             }
             JamesResponse result = RestClient.post("login", body);
-            if (result != null && result.statusCode.Equals("200"))
+            if (result.statusCode.Equals("200"))
             {
                 SID = JObject.Parse(result.data).GetValue("SID").ToString();
             }

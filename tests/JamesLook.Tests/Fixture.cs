@@ -50,7 +50,7 @@ namespace JamesLook.Tests
         public void StartServer(Action<JObject> change = null)
         {
             Server?.Stop();
-            JObject data = JamesServer.LoadData(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "james-data.json"));
+            JObject data = JamesServer.LoadData(Path.Combine(Path.GetDirectoryName(typeof(Service).Assembly.Location), "james-data.json"));
             change?.Invoke(data);
             Server = new JamesServer(data);
             Server.Start(Port);

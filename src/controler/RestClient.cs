@@ -91,13 +91,13 @@ namespace JamesLook.controler
                     data = response
                 };
             }
-            catch (WebException witException)
+            catch (WebException webException)
             {
-                HttpWebResponse httpResponse = witException.Response as HttpWebResponse;
+                HttpWebResponse httpResponse = webException.Response as HttpWebResponse;
                 // Without an answer, for example when the server is unreachable, the status is the
                 // exception's, such as "ConnectFailure".
-                statusCode = httpResponse == null ? witException.Status.ToString() : ((int)httpResponse.StatusCode).ToString();
-                witException.Response?.Close();
+                statusCode = httpResponse == null ? webException.Status.ToString() : ((int)httpResponse.StatusCode).ToString();
+                webException.Response?.Close();
                 // Status 419 means the session expired. The client signs in again and repeats the
                 // same request. After three re-logins in a row without a success, it returns the 419.
                 if (statusCode.Equals("419"))

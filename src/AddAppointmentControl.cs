@@ -73,7 +73,6 @@ namespace JamesLook
             }
 
             String content = result.data;
-            var json = JObject.Parse(content);
             Appointment ap = JsonConvert.DeserializeObject<Appointment>(content);
             loadAppointment(ap);
             return;
@@ -164,7 +163,7 @@ namespace JamesLook
         private void AppOnPropertyChange(string name)
         {
             Dictionary<String, Contact> temp = new Dictionary<String, Contact>();
-            editApTitle.Text = @appointmentItem.Subject;
+            editApTitle.Text = appointmentItem.Subject;
             editBegin.Text = Convert.ToString(appointmentItem.Start);
             editEnd.Text = Convert.ToString(appointmentItem.End);
             checkAllDayEvent.Checked = appointmentItem.AllDayEvent;
@@ -209,7 +208,7 @@ namespace JamesLook
             // instead of synced again.
             contacts = temp;
             listBoxMails.DataSource = contacts.Values.ToList();
-            editLocation.Text = @appointmentItem.Location;
+            editLocation.Text = appointmentItem.Location;
             return;
         }
 
@@ -398,8 +397,7 @@ namespace JamesLook
             ItemProperty outId = appointmentItem.ItemProperties["JamesAppointmentId"];
             if (outId != null)
             {
-                int id = (int)outId.Value;
-                item.ap_id = id;
+                item.ap_id = (int)outId.Value;
 
                 String jsonString = JsonConvert.SerializeObject(item);
                 JamesResponse uResult = RestClient.put("appointment/" + item.ap_id, jsonString);
@@ -415,7 +413,7 @@ namespace JamesLook
                 String jsonString = JsonConvert.SerializeObject(item);
                 // The login call runs before the POST on every create and its result is not
                 // checked; the POST below runs whatever the login returned.
-                JamesResponse logResult = RestClient.post("login", "{name:'" + Properties.Settings.Default.james_email + "',pass:'" + Properties.Settings.Default.james_password + "'}");
+                RestClient.post("login", "{name:'" + Properties.Settings.Default.james_email + "',pass:'" + Properties.Settings.Default.james_password + "'}");
                 JamesResponse postResult = RestClient.post("appointment", jsonString);
                 if (!postResult.statusCode.Equals("200"))
                 {

@@ -469,20 +469,20 @@ namespace JamesLook
         /// Checks every item whose id appears in ap_ids; a null list leaves all check states
         /// unchanged, and ids not present in the list are ignored.
         /// </summary>
-        private void selectItemsById(CheckedListBox comboBox, List<long> ap_ids)
+        private void selectItemsById(CheckedListBox checkedListBox, List<long> ap_ids)
         {
             if(ap_ids == null)
             {
                 return;
             }
-            for (int i = 0; i < comboBox.Items.Count; i++)
+            for (int i = 0; i < checkedListBox.Items.Count; i++)
             {
-                IJamesObject temp = (IJamesObject)comboBox.Items[i];
+                IJamesObject temp = (IJamesObject)checkedListBox.Items[i];
                 foreach(long ap_id in ap_ids)
                 { 
                     if (temp.GetId().Equals(ap_id))
                     {
-                        comboBox.SetItemCheckState(i, CheckState.Checked);
+                        checkedListBox.SetItemCheckState(i, CheckState.Checked);
                         break;
                     }
                 }
@@ -495,12 +495,12 @@ namespace JamesLook
         /// </summary>
         private void selectItemById(ComboBox comboBox, long id)
         {
-            foreach (var rt in comboBox.Items)
+            foreach (var item in comboBox.Items)
             {
-                IJamesObject temp = (IJamesObject)rt;
+                IJamesObject temp = (IJamesObject)item;
                 if (temp.GetId().Equals(id))
                 {
-                    comboBox.SelectedItem = rt;
+                    comboBox.SelectedItem = item;
                     return;
                 }
             }
@@ -512,12 +512,12 @@ namespace JamesLook
         /// </summary>
         private void selectItemByValue(ComboBox comboBox, string val)
         {
-            foreach (var rt in comboBox.Items)
+            foreach (var item in comboBox.Items)
             {
-                String temp = rt.ToString();
+                String temp = item.ToString();
                 if (temp.Equals(val))
                 {
-                    comboBox.SelectedItem = rt;
+                    comboBox.SelectedItem = item;
                     return;
                 }
             }
@@ -573,12 +573,12 @@ namespace JamesLook
             editDetailIntern.Text = selected.au_desc_intern;
             selectItemsById(checkedListBoxGuipContact, selected.au_guip);
             selectItemById(comboBoxVisitorCategory, selected.au_type);
-            foreach(var e1 in comboBoxReminder.Items)
+            foreach(var reminder in comboBoxReminder.Items)
             {
                 // Reminders are matched by val against au_send_reminder, as updateContact stores
                 // val; -1, "keine Erinnerung", is stored as "-1".
-                if((e1 as Reminder).val.ToString().Equals(selected.au_send_reminder)){
-                    comboBoxReminder.SelectedItem = e1;
+                if((reminder as Reminder).val.ToString().Equals(selected.au_send_reminder)){
+                    comboBoxReminder.SelectedItem = reminder;
                 }
             }
         }

@@ -57,17 +57,17 @@ namespace JamesLook.gui
             // The client site comes from the WinForms IOleObject interface through reflection.
             // Outlook supplies it as the PropertyPageSite used to report changes.
             Type t = Type.GetType(Assembly.CreateQualifiedName(formsAssembly, "System.Windows.Forms.UnsafeNativeMethods"));
-            Type ioletp = t.GetNestedType("IOleObject");
-            object oclientsitep = ioletp.GetMethod("GetClientSite").Invoke(this, null);
-            ppSite = (PropertyPageSite)oclientsitep;
+            Type oleObjectType = t.GetNestedType("IOleObject");
+            object clientSite = oleObjectType.GetMethod("GetClientSite").Invoke(this, null);
+            ppSite = (PropertyPageSite)clientSite;
         }
 
-        /// IPropertyPageEvents.GetPageInfo interface
+        /// PropertyPage.GetPageInfo interface
         void PropertyPage.GetPageInfo(ref string HelpFile, ref int HelpContext)
         {
         }
 
-        /// IPropertyPageEvents.Apply interface
+        /// PropertyPage.Apply interface
         void PropertyPage.Apply()
         {
             // Values reach RestClient only on its first use, because JAMES_URL is built once from
@@ -81,7 +81,7 @@ namespace JamesLook.gui
             JamesLook.Properties.Settings.Default.Save();
         }
 
-        /// IPropertyPageEvents.Dirty property
+        /// PropertyPage.Dirty property
         bool PropertyPage.Dirty
         {
             get
